@@ -1,0 +1,78 @@
+using System;
+using SDK.Common;
+
+namespace SDK.Api
+{
+	/// <summary>
+	/// Turns ad callbacks from the native side into C# events; each event starts with an empty
+	/// delegate so raising it needs no null check.
+	/// </summary>
+	public class InterstitialAdControl : IAdListener
+	{
+		private IntertitialAdClient client;
+		
+		public event EventHandler<AdListenerEventAgr> AdOpened = delegate{};
+		public event EventHandler<AdListenerEventAgr> AdFailed = delegate{};
+		public event EventHandler<AdListenerEventAgr> AdDismissed = delegate{};
+		
+		public InterstitialAdControl() {
+			// The client is picked by the factory, which always returns the Android client, so
+			// building this off Android reaches the Java bridge.
+			client = SDKClientFactory.GetIAdClient(this);
+		}
+		
+		void IAdListener.OnOpendListener (string adsType1, string param1)
+		{
+			var e = new AdListenerEventAgr() { adsType = adsType1, param = param1, error = String.Empty };
+			AdOpened(this, e);
+		}
+		
+		void IAdListener.OnFailedListener (string adsType1, string param1, string error1)
+		{
+			var e1 = new AdListenerEventAgr() { adsType = adsType1, param = param1, error = error1 };
+			AdFailed(this, e1);
+		}
+		
+		void IAdListener.OnDismissListener (string adsType1, string param1)
+		{
+			var e = new AdListenerEventAgr() { adsType = adsType1, param = param1, error = String.Empty };
+			AdDismissed(this, e);
+		}
+		
+		/// <summary>
+		/// Must be called before loading or showing, or no callbacks reach AdOpened, AdFailed or
+		/// AdDismissed.
+		/// </summary>
+		public void setAdListener() {
+			client.setAdListener ();
+		}
+	
+		public bool loadAndShow (string param)
+		{
+			return client.loadAndShow (param);
+		}
+	
+		public bool loadAndShowWithoutActivity (string param)
+		{
+			return client.loadAndShowWithoutActivity (param);
+		}
+		
+		public void loadAd (string param)
+		{
+			client.loadAd (param);
+		}
+	
+		public void loadAdWithoutActivity (string param)
+		{
+			client.loadAdWithoutActivity (param);
+		}
+	
+		public void showAd (string param)
+		{
+			client.showAd (param);
+		}
+		
+		public void showTest(string str) {
+		}
+	}
+}
