@@ -1,10 +1,11 @@
 using SDK.Common;
 using SDK.Android;
+using UnityEngine;
 
 namespace SDK
 {
 	/// <summary>
-	/// Always returns the Android clients; the dummy clients are never chosen here.
+	/// Returns the Android clients on Android and the dummy clients elsewhere.
 	/// </summary>
 	internal class SDKClientFactory
 	{
@@ -14,12 +15,16 @@ namespace SDK
 		
 		internal static SDKClient GetISDKClient(ISDKListener listener)
 		{
-			return new AndroidSDKClient(listener);
+			if (Application.platform == RuntimePlatform.Android)
+				return new AndroidSDKClient(listener);
+			return new DummyClient(listener);
 		}
 		
 		internal static IntertitialAdClient GetIAdClient(IAdListener listener)
 		{
-			return new AndroidInterstitialAdClient(listener);
+			if (Application.platform == RuntimePlatform.Android)
+				return new AndroidInterstitialAdClient(listener);
+			return new DummyAdClient(listener);
 		}
 	}
 }

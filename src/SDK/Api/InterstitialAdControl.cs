@@ -16,8 +16,8 @@ namespace SDK.Api
 		public event EventHandler<AdListenerEventAgr> AdDismissed = delegate{};
 		
 		public InterstitialAdControl() {
-			// The client is picked by the factory, which always returns the Android client, so
-			// building this off Android reaches the Java bridge.
+			// The client is picked by the factory: the Android client on Android, else the dummy
+			// one.
 			client = SDKClientFactory.GetIAdClient(this);
 		}
 		

@@ -16,7 +16,7 @@ namespace SDK.Api
 		public event EventHandler<EventArgs> SDKErrorListener = delegate{};
 		
 		public SDKControl() {
-			// The factory always returns the Android client here, not the dummy one.
+			// The factory returns the Android client on Android, else the dummy one.
 			client = SDKClientFactory.GetISDKClient(this);
 		}
 		

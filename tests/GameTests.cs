@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+// The scripts' statics outlive a test: each test starts the game anew as the start command does,
+// with the SDK not yet started.
+public class GameTests
+{
+	private StringWriter output = new StringWriter ();
+
+	private string Run (params string[] lines)
+	{
+		output.GetStringBuilder ().Clear ();
+		foreach (string line in lines)
+			Program.Command (line);
+		return output.ToString ();
+	}
+
+	private string Start (bool android = false)
+	{
+		Console.SetOut (output);
+		typeof(startController).GetField ("countPlay", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, 0);
+		Engine.quit = false;
+		Program.Setup (android);
+		return output.ToString ();
+	}
+
+	private static GameObject Find (string name)
+	{
+		return GameObject.Find (name);
+	}
+
+	private static Vector3 Position (string name)
+	{
+		return Find (name).transform.position;
+	}
+
+	private static GameObject Item ()
+	{
+		return Engine.objects.First (o => o.GetComponent<Collider2D> () != null && o.name != "itemtime(Clone)");
+	}
+
+	[Fact]
+	public void StartScreen ()
+	{
+		string started = Start ();
+		Assert.Contains ("Dummy start SDK", started);
+		Assert.True (Find ("Audio(Clone)").GetComponent<AudioController> ().GetComponents<AudioSource> () [2].isPlaying);
+		Assert.Equal ("play button\nopen https://play.google.com/store/apps/details?id=com.example.pandadancing\n", Run ("click Rate"));
+		Assert.Equal ("play button\nscene Play\n", Run ("click start"));
+		Assert.DoesNotContain ("SDK", Run ("key escape", "click rs", "frames 2"));
+		Assert.Single (Engine.objects, o => o.name == "Audio(Clone)");
+		Assert.Equal ("Dummy exit App\nquit\n", Run ("key escape"));
+		Assert.True (Engine.quit);
+	}
+
+	[Fact]
+	public void PlayJumpFollowAndTiles ()
+	{
+		Start ();
+		Run ("click start", "frames 1");
+		float ground = Position ("player").y;
+		Assert.Equal ("play jump\n", Run ("click camera"));
+		Run ("frames 20");
+		float top = Position ("player").y;
+		Run ("frames 40");
+		Assert.True (top > ground + 2 && Position ("player").y < top);
+		Assert.InRange (Position ("camera").y - Position ("player").y, 3, 6);
+		Assert.Equal (2, Engine.objects.Count (o => o.name == "bg(Clone)"));
+		Assert.Equal (2, Engine.objects.Count (o => o.GetComponent<Collider2D> () != null));
+		GameObject first = Find ("bg(Clone)");
+		GameObject platform = Find ("platform");
+		for (int i = 0; i < 16; i++)
+			Run ("click camera", "frames 25");
+		float y = Position ("player").y;
+		Assert.DoesNotContain (first, Engine.objects);
+		Assert.DoesNotContain (platform, Engine.objects);
+		Assert.DoesNotContain (Engine.objects, o => o.name == "platform" && o.transform.position.y < y - 8.5f);
+		Assert.Contains (Engine.objects, o => o.name == "bg(Clone)" && o.transform.position.y > y);
+		Assert.True (Engine.objects.Count (o => o.GetComponent<Collider2D> () != null) > 4);
+	}
+
+	[Fact]
+	public void PlayItemsBonusAndCountdown ()
+	{
+		Start ();
+		Run ("click start", "frames 1");
+		Vector3 cloud = Position ("cloud");
+		GameObject item = Item ();
+		Assert.Equal ("play eat\n", Run ("touch " + item.name));
+		Assert.Equal (1, PlayerControll.score);
+		Assert.DoesNotContain (item, Engine.objects);
+		Assert.Equal (item.transform.position, Position ("parti(Clone)"));
+		Run ("frames 35");
+		Assert.NotNull (Find ("parti(Clone)"));
+		Run ("frames 10");
+		Assert.Null (Find ("parti(Clone)"));
+		Assert.True (Position ("cloud").x > cloud.x && Position ("cloud").y > cloud.y);
+		Object.Instantiate (Resources.Load ("itemtime"));
+		Run ("touch itemtime(Clone)", "frames 440");
+		Assert.Null (Find ("itemtime(Clone)"));
+		Assert.NotNull (Find ("cloud"));
+		Run ("frames 20");
+		Assert.Null (Find ("cloud"));
+		Assert.DoesNotContain ("scene", Run ("frames 500"));
+		Assert.Equal ("play death\nscene score\n", Run ("frames 250"));
+	}
+
+	[Fact]
+	public void Pause ()
+	{
+		Start ();
+		Run ("click start", "key escape", "frames 1");
+		Assert.NotNull (Find ("Pauscenes(Clone)"));
+		Assert.Equal ("Pause", Find ("label").GetComponent<GUIText> ().text);
+		Run ("key escape", "frames 1");
+		Assert.Null (Find ("Pauscenes(Clone)"));
+		Assert.Equal ("", Find ("label").GetComponent<GUIText> ().text);
+		Assert.Equal ("play button\n", Run ("key escape", "click con", "frames 1").Replace ("play jump\n", ""));
+		Assert.Null (Find ("Pauscenes(Clone)"));
+		Assert.Equal ("", Find ("label").GetComponent<GUIText> ().text);
+		Assert.EndsWith ("play button\nscene start\n", Run ("key escape", "click rs"));
+		Run ("click start", "frames 1");
+		Run ("touch " + Item ().name);
+		Assert.Equal (1, PlayerControll.score);
+		Assert.EndsWith ("play button\nscene Play\n", Run ("key escape", "click rt"));
+		Run ("frames 1");
+		Assert.Equal (0, PlayerControll.score);
+	}
+
+	[Fact]
+	public void ScoreScreen ()
+	{
+		Start ();
+		Run ("click start", "frames 1");
+		Run ("touch " + Item ().name);
+		Run ("touch " + Item ().name, "frames 1001");
+		Assert.Equal ("Score: 2", Find ("score").GetComponent<GUIText> ().text);
+		string best = Find ("best").GetComponent<GUIText> ().text;
+		Assert.Equal (60, Find ("score").GetComponent<GUIText> ().fontSize);
+		Assert.Equal (40, Find ("best").GetComponent<GUIText> ().fontSize);
+		Assert.Equal (new Vector3 (-1, 1, 0), Position ("2(Clone)"));
+		Assert.Equal (new Vector3 (-0.5f, -1, 0), Position ("0(Clone)"));
+		Assert.Equal ("scene start\n", Run ("key escape"));
+		Run ("click start", "frames 1");
+		Run ("touch " + Item ().name, "frames 1001");
+		Assert.Equal ("Score: 1", Find ("score").GetComponent<GUIText> ().text);
+		Assert.Equal (best, Find ("best").GetComponent<GUIText> ().text);
+	}
+}
