@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Collections.Generic;
 using System.Reflection;
+using SDK.Api;
 using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -26,9 +28,15 @@ public class GameTests
 	{
 		Console.SetOut (output);
 		typeof(startController).GetField ("countPlay", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, 0);
+		StopSDK ();
 		Engine.quit = false;
 		Program.Setup (android);
 		return output.ToString ();
+	}
+
+	private static void StopSDK ()
+	{
+		typeof(com.master.sdknew.SDKNew).GetField ("started", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, false);
 	}
 
 	private static GameObject Find (string name)
@@ -152,5 +160,54 @@ public class GameTests
 		Run ("touch " + Item ().name, "frames 1001");
 		Assert.Equal ("Score: 1", Find ("score").GetComponent<GUIText> ().text);
 		Assert.Equal (best, Find ("best").GetComponent<GUIText> ().text);
+	}
+
+	[Fact]
+	public void AndroidStartScreen ()
+	{
+		string started = Start (true);
+		Assert.Contains ("SDK test: HandleSDKFinished event received.\nSDK test: HandleSDKFinishedExcute event received.\n", started);
+		Assert.Equal ("SDK end notification\n", Run ("key escape"));
+		Assert.False (Engine.quit);
+	}
+
+	[Fact]
+	public void InterstitialAds ()
+	{
+		Application.platform = RuntimePlatform.Android;
+		var events = new List<string> ();
+		var ads = new InterstitialAdControl ();
+		ads.AdOpened += (sender, e) => events.Add ("opened " + e.adsType + " " + e.param);
+		ads.AdDismissed += (sender, e) => events.Add ("dismissed " + e.adsType + " " + e.param);
+		ads.AdFailed += (sender, e) => events.Add ("failed " + e.param + ": " + e.error);
+		ads.setAdListener ();
+		ads.loadAd ("a");
+		ads.showAd ("a");
+		ads.showAd ("x");
+		ads.loadAdWithoutActivity ("b");
+		ads.showAd ("b");
+		Assert.True (ads.loadAndShow ("c"));
+		Assert.True (ads.loadAndShowWithoutActivity ("d"));
+		Assert.Equal (new[] { "opened inters a", "dismissed inters a", "failed x: no ad loaded for x", "opened inters b", "dismissed inters b",
+			"opened inters c", "dismissed inters c", "opened inters d", "dismissed inters d" }, events);
+		Application.platform = RuntimePlatform.LinuxPlayer;
+		var dummy = new InterstitialAdControl ();
+		dummy.AdFailed += (sender, e) => events.Add ("failed " + e.param + ": " + e.error);
+		dummy.showAd ("e");
+		Assert.Equal ("failed e: not Android platform", events.Last ());
+	}
+
+	[Fact]
+	public void SecondSDKStartIsAnError ()
+	{
+		Application.platform = RuntimePlatform.Android;
+		StopSDK ();
+		var sdk = new SDKControl ();
+		var events = new List<string> ();
+		sdk.SDKFinishedListener += (sender, e) => events.Add ("finished");
+		sdk.SDKErrorListener += (sender, e) => events.Add ("error");
+		sdk.startSDK ();
+		sdk.startSDK ();
+		Assert.Equal (new[] { "finished", "error" }, events);
 	}
 }

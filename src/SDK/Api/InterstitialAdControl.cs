@@ -73,6 +73,7 @@ namespace SDK.Api
 		}
 		
 		public void showTest(string str) {
+			client.showTest (str);
 		}
 	}
 }

@@ -41,6 +41,7 @@ namespace SDK.Api
 		}
 		
 		public void showTest(string str) {
+			client.showTest (str);
 		}
 	}
 }
