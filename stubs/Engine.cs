@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		public const float step = 0.02f;
+		private const float step = 0.02f;
 		public static Dictionary<string, Action> scenes = new Dictionary<string, Action> ();
 		public static List<GameObject> objects = new List<GameObject> ();
 		public static KeyCode key;

@@ -39,19 +39,14 @@ public class GameTests
 		typeof(com.master.sdknew.SDKNew).GetField ("started", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, false);
 	}
 
-	private static GameObject Find (string name)
-	{
-		return GameObject.Find (name);
-	}
-
 	private static Vector3 Position (string name)
 	{
-		return Find (name).transform.position;
+		return GameObject.Find (name).transform.position;
 	}
 
-	private static GameObject Item ()
+	private static IEnumerable<GameObject> Items ()
 	{
-		return Engine.objects.First (o => o.GetComponent<Collider2D> () != null && o.name != "itemtime(Clone)");
+		return Engine.objects.Where (o => o.GetComponent<Collider2D> () != null && o.name != "itemtime(Clone)");
 	}
 
 	[Fact]
@@ -59,7 +54,7 @@ public class GameTests
 	{
 		string started = Start ();
 		Assert.Contains ("Dummy start SDK", started);
-		Assert.True (Find ("Audio(Clone)").GetComponent<AudioController> ().GetComponents<AudioSource> () [2].isPlaying);
+		Assert.True (GameObject.Find ("Audio(Clone)").GetComponent<AudioController> ().GetComponents<AudioSource> () [2].isPlaying);
 		Assert.Equal ("play button\nopen https://play.google.com/store/apps/details?id=com.example.pandadancing\n", Run ("click Rate"));
 		Assert.Equal ("play button\nscene Play\n", Run ("click start"));
 		Assert.DoesNotContain ("SDK", Run ("key escape", "click rs", "frames 2"));
@@ -81,9 +76,9 @@ public class GameTests
 		Assert.True (top > ground + 2 && Position ("player").y < top);
 		Assert.InRange (Position ("camera").y - Position ("player").y, 3, 6);
 		Assert.Equal (2, Engine.objects.Count (o => o.name == "bg(Clone)"));
-		Assert.Equal (2, Engine.objects.Count (o => o.GetComponent<Collider2D> () != null));
-		GameObject first = Find ("bg(Clone)");
-		GameObject platform = Find ("platform");
+		Assert.Equal (2, Items ().Count ());
+		GameObject first = GameObject.Find ("bg(Clone)");
+		GameObject platform = GameObject.Find ("platform");
 		for (int i = 0; i < 16; i++)
 			Run ("click camera", "frames 25");
 		float y = Position ("player").y;
@@ -91,7 +86,7 @@ public class GameTests
 		Assert.DoesNotContain (platform, Engine.objects);
 		Assert.DoesNotContain (Engine.objects, o => o.name == "platform" && o.transform.position.y < y - 8.5f);
 		Assert.Contains (Engine.objects, o => o.name == "bg(Clone)" && o.transform.position.y > y);
-		Assert.True (Engine.objects.Count (o => o.GetComponent<Collider2D> () != null) > 4);
+		Assert.True (Items ().Count () > 4);
 	}
 
 	[Fact]
@@ -100,22 +95,22 @@ public class GameTests
 		Start ();
 		Run ("click start", "frames 1");
 		Vector3 cloud = Position ("cloud");
-		GameObject item = Item ();
+		GameObject item = Items ().First ();
 		Assert.Equal ("play eat\n", Run ("touch " + item.name));
 		Assert.Equal (1, PlayerControll.score);
 		Assert.DoesNotContain (item, Engine.objects);
 		Assert.Equal (item.transform.position, Position ("parti(Clone)"));
 		Run ("frames 35");
-		Assert.NotNull (Find ("parti(Clone)"));
+		Assert.NotNull (GameObject.Find ("parti(Clone)"));
 		Run ("frames 10");
-		Assert.Null (Find ("parti(Clone)"));
+		Assert.Null (GameObject.Find ("parti(Clone)"));
 		Assert.True (Position ("cloud").x > cloud.x && Position ("cloud").y > cloud.y);
 		Object.Instantiate (Resources.Load ("itemtime"));
 		Run ("touch itemtime(Clone)", "frames 440");
-		Assert.Null (Find ("itemtime(Clone)"));
-		Assert.NotNull (Find ("cloud"));
+		Assert.Null (GameObject.Find ("itemtime(Clone)"));
+		Assert.NotNull (GameObject.Find ("cloud"));
 		Run ("frames 20");
-		Assert.Null (Find ("cloud"));
+		Assert.Null (GameObject.Find ("cloud"));
 		Assert.DoesNotContain ("scene", Run ("frames 500"));
 		Assert.Equal ("play death\nscene score\n", Run ("frames 250"));
 	}
@@ -125,17 +120,17 @@ public class GameTests
 	{
 		Start ();
 		Run ("click start", "key escape", "frames 1");
-		Assert.NotNull (Find ("Pauscenes(Clone)"));
-		Assert.Equal ("Pause", Find ("label").GetComponent<GUIText> ().text);
+		Assert.NotNull (GameObject.Find ("Pauscenes(Clone)"));
+		Assert.Equal ("Pause", GameObject.Find ("label").GetComponent<GUIText> ().text);
 		Run ("key escape", "frames 1");
-		Assert.Null (Find ("Pauscenes(Clone)"));
-		Assert.Equal ("", Find ("label").GetComponent<GUIText> ().text);
+		Assert.Null (GameObject.Find ("Pauscenes(Clone)"));
+		Assert.Equal ("", GameObject.Find ("label").GetComponent<GUIText> ().text);
 		Assert.Equal ("play button\n", Run ("key escape", "click con", "frames 1").Replace ("play jump\n", ""));
-		Assert.Null (Find ("Pauscenes(Clone)"));
-		Assert.Equal ("", Find ("label").GetComponent<GUIText> ().text);
+		Assert.Null (GameObject.Find ("Pauscenes(Clone)"));
+		Assert.Equal ("", GameObject.Find ("label").GetComponent<GUIText> ().text);
 		Assert.EndsWith ("play button\nscene start\n", Run ("key escape", "click rs"));
 		Run ("click start", "frames 1");
-		Run ("touch " + Item ().name);
+		Run ("touch " + Items ().First ().name);
 		Assert.Equal (1, PlayerControll.score);
 		Assert.EndsWith ("play button\nscene Play\n", Run ("key escape", "click rt"));
 		Run ("frames 1");
@@ -147,19 +142,19 @@ public class GameTests
 	{
 		Start ();
 		Run ("click start", "frames 1");
-		Run ("touch " + Item ().name);
-		Run ("touch " + Item ().name, "frames 1001");
-		Assert.Equal ("Score: 2", Find ("score").GetComponent<GUIText> ().text);
-		string best = Find ("best").GetComponent<GUIText> ().text;
-		Assert.Equal (60, Find ("score").GetComponent<GUIText> ().fontSize);
-		Assert.Equal (40, Find ("best").GetComponent<GUIText> ().fontSize);
+		Run ("touch " + Items ().First ().name);
+		Run ("touch " + Items ().First ().name, "frames 1001");
+		Assert.Equal ("Score: 2", GameObject.Find ("score").GetComponent<GUIText> ().text);
+		string best = GameObject.Find ("best").GetComponent<GUIText> ().text;
+		Assert.Equal (60, GameObject.Find ("score").GetComponent<GUIText> ().fontSize);
+		Assert.Equal (40, GameObject.Find ("best").GetComponent<GUIText> ().fontSize);
 		Assert.Equal (new Vector3 (-1, 1, 0), Position ("2(Clone)"));
 		Assert.Equal (new Vector3 (-0.5f, -1, 0), Position ("0(Clone)"));
 		Assert.Equal ("scene start\n", Run ("key escape"));
 		Run ("click start", "frames 1");
-		Run ("touch " + Item ().name, "frames 1001");
-		Assert.Equal ("Score: 1", Find ("score").GetComponent<GUIText> ().text);
-		Assert.Equal (best, Find ("best").GetComponent<GUIText> ().text);
+		Run ("touch " + Items ().First ().name, "frames 1001");
+		Assert.Equal ("Score: 1", GameObject.Find ("score").GetComponent<GUIText> ().text);
+		Assert.Equal (best, GameObject.Find ("best").GetComponent<GUIText> ().text);
 	}
 
 	[Fact]
