@@ -21,22 +21,19 @@ namespace SDK.Api
 			client = SDKClientFactory.GetIAdClient(this);
 		}
 		
-		void IAdListener.OnOpendListener (string adsType1, string param1)
+		void IAdListener.OnOpendListener (string adsType, string param)
 		{
-			var e = new AdListenerEventAgr() { adsType = adsType1, param = param1, error = String.Empty };
-			AdOpened(this, e);
+			AdOpened(this, new AdListenerEventAgr() { adsType = adsType, param = param, error = String.Empty });
 		}
 		
-		void IAdListener.OnFailedListener (string adsType1, string param1, string error1)
+		void IAdListener.OnFailedListener (string adsType, string param, string error)
 		{
-			var e1 = new AdListenerEventAgr() { adsType = adsType1, param = param1, error = error1 };
-			AdFailed(this, e1);
+			AdFailed(this, new AdListenerEventAgr() { adsType = adsType, param = param, error = error });
 		}
 		
-		void IAdListener.OnDismissListener (string adsType1, string param1)
+		void IAdListener.OnDismissListener (string adsType, string param)
 		{
-			var e = new AdListenerEventAgr() { adsType = adsType1, param = param1, error = String.Empty };
-			AdDismissed(this, e);
+			AdDismissed(this, new AdListenerEventAgr() { adsType = adsType, param = param, error = String.Empty });
 		}
 		
 		/// <summary>
