@@ -10,10 +10,7 @@ namespace SDK.Android
 		internal class AdListener : UnityEngine.AndroidJavaProxy	{
 		private IAdListener listener;
 
-		/// <summary>
-		/// This interface name must match Utils.UnityAdsListenerClassName and the native interface.
-		/// </summary>
-		internal AdListener (IAdListener listener) : base ("com.master.sdknew.helper.UnityAdsListener")
+		internal AdListener (IAdListener listener) : base (Utils.UnityAdsListenerClassName)
 		{
 			this.listener = listener;
 		}

@@ -10,7 +10,7 @@ namespace SDK.Android
 	internal class SDKListener : UnityEngine.AndroidJavaProxy	{
 		private ISDKListener listener;
 
-		internal SDKListener (ISDKListener listener) : base ("com.master.sdknew.helper.UnitySDKListener")
+		internal SDKListener (ISDKListener listener) : base (Utils.UnitySDKListenerClassName)
 		{
 			this.listener = listener;
 		}
