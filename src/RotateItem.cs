@@ -39,7 +39,7 @@ public class RotateItem : MonoBehaviour
 				}
 				float scale = UnityEngine.Random.Range (1.5f, 3);
 				transform.localScale = new Vector2 (scale, scale);
-				// Larger platforms sit lower: scale 2 moves it down by 0.5.
+				// Moved down by 1/scale, so larger platforms move less: scale 2 moves it down by 0.5.
 				transform.position = new Vector2 (transform.position.x,transform.position.y - 1/scale);
 				Player = GameObject.FindGameObjectWithTag ("Player");
 				OnCreat = false;
